@@ -19,5 +19,24 @@ public partial class Practice : System.Web.UI.Page
 
     protected void LinkButton1_Click(object sender, EventArgs e)
     {
+        if (FileUpload1.HasFile)
+        {
+            string name = FileUpload1.FileName;
+            string folder = Server.MapPath("~/Images/");
+            System.IO.Directory.CreateDirectory(folder);
+            FileUpload1.SaveAs(folder + name);
+            NormalImage.ImageUrl = "~/Images/" + name;
+            ThumbnailImageS.ImageUrl = SaveThumbnail(folder, name, 100);
+            ThumbnailImageM.ImageUrl = SaveThumbnail(folder, name, 200);
+        }
+    }
+
+    private string SaveThumbnail(string folder, string name, int width)
+    {
+        string thumbnail = "thumb" + width + "_" + name;
+        using (System.Drawing.Image image = System.Drawing.Image.FromFile(folder + name))
+        using (System.Drawing.Image small = image.GetThumbnailImage(width, image.Height * width / image.Width, null, IntPtr.Zero))
+            small.Save(folder + thumbnail, image.RawFormat);
+        return "~/Images/" + thumbnail;
     }
 }
