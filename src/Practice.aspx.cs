@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -21,7 +22,9 @@ public partial class Practice : System.Web.UI.Page
     {
         if (FileUpload1.HasFile)
         {
-            string name = FileUpload1.FileName;
+            string name;
+            try { using (Bitmap image = new Bitmap(FileUpload1.FileContent)) name = Guid.NewGuid() + "." + new ImageFormatConverter().ConvertToString(image.RawFormat); }
+            catch (ArgumentException) { return; }
             string folder = Server.MapPath("~/Images/");
             System.IO.Directory.CreateDirectory(folder);
             FileUpload1.SaveAs(folder + name);
