@@ -13,4 +13,4 @@ post() { curl -s $u -F __EVENTTARGET=LinkButton1 "$@" $(curl -s --retry 30 --ret
 post -f -F FileUpload1=@test.sh >/dev/null
 post -F FileUpload1=@/tmp/pic.png >/dev/null
 [ $(ls src/Images | wc -l) = 6 ]
-exit $f
+[ $f = 0 ] && echo "all passed"
