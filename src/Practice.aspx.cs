@@ -38,8 +38,8 @@ public partial class Practice : System.Web.UI.Page
     {
         string thumbnail = "thumb" + width + "_" + name;
         using (System.Drawing.Image image = System.Drawing.Image.FromFile(folder + name))
-        using (System.Drawing.Image small = image.GetThumbnailImage(width, image.Height * width / image.Width, null, IntPtr.Zero))
-            small.Save(folder + thumbnail, image.RawFormat);
+        using (System.Drawing.Image scaled = image.GetThumbnailImage(width, image.Height * width / image.Width, null, IntPtr.Zero))
+            scaled.Save(folder + thumbnail, image.RawFormat);
         return "~/Images/" + thumbnail;
     }
 }
